@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Frm.Tests
+{
+    /// <summary>Finds controls by name and answers the modal boxes a path shows.</summary>
+    static class Ui
+    {
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs the action; every message box it opens is closed and its text returned. Each open
+        /// file dialog gets fileName typed in and is accepted.
+        /// </summary>
+        public static List<string> Answer(Action action, string fileName = null)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add((string)field.GetValue(f));
+                        f.Close();
+                    }
+                    else if (f.GetType().Name == "FileDialogForm" && fileName != null)
+                    {
+                        f.Controls.Find("fileNameComboBox", true).Single().Text = fileName;
+                        ((Button)f.Controls.Find("openSaveButton", true).Single()).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>Clicks the main window's menu item and returns the dialog it opened.</summary>
+        public static Form Open(frmMain main, string item)
+        {
+            int before = main.OwnedForms.Length;
+            main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+            Assert.Equal(before + 1, main.OwnedForms.Length);
+            return main.OwnedForms.Last();
+        }
+    }
+}
