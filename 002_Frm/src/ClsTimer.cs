@@ -21,7 +21,7 @@ namespace Frm
         public string strCmd = string.Empty;
         public bool startTimer = false;//计时器是否启动
         public string[] cmdArry = new string[256];//每次tick结果值
-        public int[] PlanID = new int[48];//返回ID 16个分机，每机3个计划
+        public int[] PlanID = new int[256];//返回ID，timArray每个位置一个
 
         public void addTimer(int index, bool enable, clyType timType, string timStr, string cmdStr, stuTimer sTim)//参数此处可动化
         {

@@ -99,8 +99,8 @@ namespace Frm
                     byte[] readBuffer = new byte[sPort.ReadBufferSize + 1];
                     try
                     {
-                        // Reads at most Len bytes per pass.
-                        int count = sPort.Read(readBuffer, 0, this.Len);
+                        // Reads what has arrived, up to the buffer size.
+                        int count = sPort.Read(readBuffer, 0, readBuffer.Length);
                         string str = System.Text.Encoding.GetEncoding("GB2312").GetString(readBuffer, 0, count);
                         setMemoEditText(str);
                     }
@@ -128,6 +128,11 @@ namespace Frm
                 this.memoEdit1.Text += str;
 
             }
+        }
+
+        private void oNOFFToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         private void clearToolStripMenuItem_Click(object sender, EventArgs e)
@@ -209,6 +214,7 @@ namespace Frm
             this.oNOFFToolStripMenuItem.Name = "oNOFFToolStripMenuItem";
             this.oNOFFToolStripMenuItem.Size = new System.Drawing.Size(96, 22);
             this.oNOFFToolStripMenuItem.Text = "Exit";
+            this.oNOFFToolStripMenuItem.Click += new System.EventHandler(this.oNOFFToolStripMenuItem_Click);
             // 
             // editToolStripMenuItem1
             // 

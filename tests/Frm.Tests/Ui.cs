@@ -48,6 +48,23 @@ namespace Frm.Tests
             return texts;
         }
 
+        /// <summary>Reads a private field, such as the port the main window hands to its dialogs.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Pumps the window messages until the condition holds or the tries (of 50 ms) run out.</summary>
+        public static bool Until(Func<bool> condition, int tries = 100)
+        {
+            for (int i = 0; i < tries && !condition(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return condition();
+        }
+
         /// <summary>Clicks the main window's menu item and returns the dialog it opened.</summary>
         public static Form Open(frmMain main, string item)
         {
