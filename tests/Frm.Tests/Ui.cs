@@ -35,10 +35,11 @@ namespace Frm.Tests
                         texts.Add((string)field.GetValue(f));
                         f.Close();
                     }
-                    else if (f.GetType().Name == "FileDialogForm" && fileName != null)
+                    else if (f.GetType().Name == "DialogForm" && fileName != null)
                     {
-                        f.Controls.Find("fileNameComboBox", true).Single().Text = fileName;
-                        ((Button)f.Controls.Find("openSaveButton", true).Single()).PerformClick();
+                        object dialog = Field<object>(f, "owner");
+                        Field<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+                        Field<Button>(dialog, "openSaveButton").PerformClick();
                     }
                 }
             };
@@ -51,7 +52,37 @@ namespace Frm.Tests
         /// <summary>Reads a private field, such as the port the main window hands to its dialogs.</summary>
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            for (Type t = owner.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+        }
+
+        /// <summary>
+        /// The main window, shown, with screens 5 to 9 (rows 2-3, columns 2-3, counted from 1) of
+        /// its 3 x 3 wall selected.
+        /// </summary>
+        public static frmMain Main()
+        {
+            var main = new frmMain();
+            main.Show();
+            var wall = Field<DataGridView>(main, "dgvWall");
+            wall.ClearSelection();
+            wall[1, 1].Selected = true;
+            wall[2, 2].Selected = true;
+            return main;
+        }
+
+        /// <summary>Clicks the button with the given text inside a control, such as a GroupCtrl's W.</summary>
+        public static void Click(Control parent, string text)
+        {
+            All(parent).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         /// <summary>Pumps the window messages until the condition holds or the tries (of 50 ms) run out.</summary>
