@@ -300,10 +300,9 @@ namespace Frm
 
             try
             {
-                // Clears unread input and unsent output after each command. On a closed port this
-                // throws, and the message is shown.
+                // Clears unread input after each command; unsent output is kept, so the command
+                // still goes out. On a closed port this throws, and the message is shown.
                 sPort.DiscardInBuffer();
-                sPort.DiscardOutBuffer();
             }
             catch (System.Exception ex)
             {

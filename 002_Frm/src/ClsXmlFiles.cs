@@ -44,6 +44,7 @@ namespace Frm
             this.xmlFileName = fileName;
             if (File.Exists(xmlFileName))
             {
+                OpenXML();
                 if (!checkRoot())
                 {
                     CreatXmlDocument(this.xmlFileName);

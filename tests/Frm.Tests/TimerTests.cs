@@ -25,20 +25,56 @@ namespace Frm.Tests
             return new ClsTimer.stuTimer { enable = true, analyEveryTick = true, timType = type, timStr = time, cmdStr = "cmd" + id, planIdx = id };
         }
 
+        /// <summary>The time with the two digits at the index moved on by one.</summary>
+        static string Shift(string time, int at)
+        {
+            int next = int.Parse(time.Substring(at, 2)) % 12 + 1;
+            return time.Substring(0, at) + next.ToString("D2") + time.Substring(at + 2);
+        }
+
         [Fact]
-        public void ADefaultTickReportsAPlanDueNowAtItsSlotBeyond48()
+        public void ADefaultTickReportsAPlanDueNowAtItsSlotBeyond48Once()
         {
             ClsTimer.stuTimer[] plans;
             ClsTimer timer = Tick(now =>
             {
                 var p = new ClsTimer.stuTimer[256];
                 p[200] = Plan(ClsTimer.clyType.noRepeat, now, 7);
+                p[201] = Plan(ClsTimer.clyType.noRepeat, Shift(now, 17), 8);
                 return p;
             }, out plans);
             Assert.Equal("cmd7", timer.cmdArry[200]);
             Assert.Equal(7, timer.PlanID[200]);
-            Assert.Equal(-1, timer.PlanID[255]);
+            Assert.Equal("", timer.cmdArry[201]);
+            Assert.Equal(-1, timer.PlanID[201]);
             Assert.False(plans[200].enable);
+
+            timer.startTimerTickPoint(plans);
+            Assert.Equal(-1, timer.PlanID[200]);
+        }
+
+        [Fact]
+        public void EachRepeatTypeMatchesOnItsPartOfTheTime()
+        {
+            var types = new[] { ClsTimer.clyType.everyYear, ClsTimer.clyType.everyMonth, ClsTimer.clyType.everyDay,
+                                ClsTimer.clyType.everyHour, ClsTimer.clyType.everyMinute };
+            int[] otherPart = { 2, 2, 5, 8, 11 };
+            ClsTimer.stuTimer[] plans;
+            ClsTimer timer = Tick(now =>
+            {
+                var p = new ClsTimer.stuTimer[256];
+                for (int i = 0; i < 5; i++)
+                {
+                    p[10 + i] = Plan(types[i], Shift(now, otherPart[i]), 10 + i);
+                    p[20 + i] = Plan(types[i], Shift(now, 17), 20 + i);
+                }
+                return p;
+            }, out plans);
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.Equal(10 + i, timer.PlanID[10 + i]);
+                Assert.Equal(-1, timer.PlanID[20 + i]);
+            }
         }
     }
 }
