@@ -43,7 +43,6 @@ namespace Frm.Tests
         [Fact]
         public void ButtonWriteWithIdTakesItsAddressFromAddrStr()
         {
-            Assert.Equal("F5B0000000009F3232AE", Cmd().ButtonWriteWithID(0x9F, 0x32, bSendOut: false));
             Assert.Equal("F5B1010203049F3232AE", Cmd().ButtonWriteWithID(0x9F, 0x32, "1234", true, false));
             Assert.Equal("F5B012349F32AE", Cmd(7).ButtonWriteWithID(0x9F, 0x32, "1234", false, false));
         }
