@@ -627,12 +627,12 @@ namespace Frm
 
             int iLine = 9;           //写入行
 
-            int index = 0;
+            int index = iLine - 1;
             int length = datas.Length;
             for (int i = 0; i < length; i++)
             {
                 // index ends at 8 + datas.Length, the last filled entry. With an empty datas it
-                // stays 0 and only the head entry is joined.
+                // stays 8 and the nine header entries are joined.
                 cmdLine[iLine + i] = datas[i].ToString("X2"); index = iLine + i;
             }
             for (int i = 0; i < index + 1; i++)
@@ -936,8 +936,17 @@ namespace Frm
                     Buf[8] = cmds.CODEEnd.ToString("X2");
                     for (int i = 0; i < cmdLeng; i++) s += Buf[i];
                     break;
-                // The cmdLeng field starts at 10, which has no case here and lands in this branch.
-                // Buf[7]..Buf[9] then come from earlier frames.
+                case 10:
+                    Buf[2] = (int.Parse(cellsID[0]) / 10).ToString("X2");
+                    Buf[3] = (int.Parse(cellsID[0]) % 10).ToString("X2");
+                    Buf[4] = (int.Parse(cellsID[1]) / 10).ToString("X2");
+                    Buf[5] = (int.Parse(cellsID[1]) % 10).ToString("X2");
+                    Buf[6] = ucCmd.ToString("X2");
+                    Buf[7] = cmds.Func_Incvalue.ToString("X2");
+                    Buf[8] = cmds.Func_Incvalue.ToString("X2");
+                    Buf[9] = cmds.CODEEnd.ToString("X2");
+                    for (int i = 0; i < cmdLeng; i++) s += Buf[i];
+                    break;
                 default:
                     for (int i = 0; i < cmdLeng; i++) s += Buf[i];
                     break;
@@ -1014,10 +1023,8 @@ namespace Frm
             Buf[6] = cmds.CODEEnd.ToString("X2");
 
 
-            string s = "";
-            // Eight entries are joined but only Buf[0]..Buf[6] are set above, so the eighth is
-            // whatever the last builder left in Buf[7].
-            for (int i = 0; i < 8; i++) s += Buf[i];
+            // The request is the frame GetReadCmd builds for cmdLeng, as on the TCP path.
+            string s = GetReadCmd(ucCmd);
 
 
             if (!serialPt.IsOpen)

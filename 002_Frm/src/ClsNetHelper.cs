@@ -85,6 +85,8 @@ namespace Frm
                     byte[] bytes = new byte[1024];
                     int recvInt = 0;
                     recvInt = tcpClient.Client.Receive(bytes);
+                    // 0 means the peer closed the connection: the loop ends, as on a socket error.
+                    if (recvInt == 0) { bThreadOn = false; }
                     recvMsg = System.Text.Encoding.Default.GetString(bytes, 0, recvInt);
                     for (int i = 0; i < recvInt; i++)
                     {
@@ -93,6 +95,7 @@ namespace Frm
                 }
                 catch 
                 {
+                    bThreadOn = false;
                 }
             }
         }

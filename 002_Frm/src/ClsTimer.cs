@@ -31,9 +31,10 @@ namespace Frm
             sTim.timType = timType;
             sTim.timStr = timStr;
             sTim.cmdStr = cmdStr;
+            timArray[index] = sTim;
         }
 
-        public void delTimer(stuTimer sTim, bool bEnable = false)
+        public void delTimer(ref stuTimer sTim, bool bEnable = false)
         {
             sTim.enable = bEnable;
         }

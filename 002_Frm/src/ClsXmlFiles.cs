@@ -281,7 +281,7 @@ namespace Frm
         {
 
             XmlNode newNode = xmlDoc.SelectSingleNode("//" + NodePath);
-            foreach (XmlElement xe in newNode.ChildNodes)
+            foreach (XmlElement xe in newNode.SelectNodes("*"))
             {
                 if (xe.GetAttribute(NodeAttribute) == NodeAttributeValue)
                 {

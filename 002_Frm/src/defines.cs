@@ -18,8 +18,8 @@ namespace Frm
 
         public static bool bNewRegister = true;//设置为真显示授权序列号，设置为假则不显示
         public static bool bCusLogin = false;//自定义用户登陆 设置为真 显示用户名和密码输入框
-        public static string usrStr = "admin";//登陆用户名
-        public static string pwdStr = "welcome";//登陆用户密码
+        public static string usrStr = ClsConfigHelper.GetConfig("LoginUser");//登陆用户名
+        public static string pwdStr = ClsConfigHelper.GetConfig("LoginPassword");//登陆用户密码
         public static string[] Sours;
         public static string userName;
         public static string userPwd;

@@ -177,7 +177,8 @@ namespace Frm
             // The port is handed to the command object before every send.
             myBtnCmd.serialPt = tpPort;
 
-            if (tpPort != null)
+            // As in the level handlers, a connection also counts, and then the frame goes over TCP.
+            if (tpPort != null || myBtnCmd.bConnected)
             {
                 Button btn = sender as Button;
 
@@ -186,7 +187,8 @@ namespace Frm
                 byte G = ((Color)btn.Tag).G;
                 byte B = ((Color)btn.Tag).B;
 
-                myBtnCmd.ButtonWriteBC366(0x76, R, G, true, true, false, B);
+                string s = myBtnCmd.ButtonWriteBC366(0x76, R, G, true, !myBtnCmd.bConnected, false, B);
+                if (myBtnCmd.bConnected) myBtnCmd.myButtonWriteCmd(s, true);
             }
             else
             {

@@ -105,6 +105,8 @@ namespace Frm
             CellEdit = (DataGridViewTextBoxEditingControl)e.Control;
             // Selecting all makes typing replace the old value.
             CellEdit.SelectAll();
+            // The grid reuses its editing control, so the handler is detached before it is added.
+            CellEdit.KeyPress -= new KeyPressEventHandler(Cells_KeyPress);
             CellEdit.KeyPress += new KeyPressEventHandler(Cells_KeyPress);
         }
 
@@ -122,6 +124,15 @@ namespace Frm
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// A typed value must fit a byte, as every command and Edge.ini take it; else the edit stays open.
+        /// </summary>
+        private void dgv1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            byte value;
+            e.Cancel = !byte.TryParse(Convert.ToString(e.FormattedValue), out value);
         }
 
         private void dgv1_CellValueChanged(object sender, DataGridViewCellEventArgs e)

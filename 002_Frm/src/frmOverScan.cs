@@ -165,10 +165,10 @@ namespace Frm
         private void simpleButton255_Click(object sender, EventArgs e)
         {
             this.myBtnCmd.serialPt = this.tpPort;
-            if (this.tpPort != null || this.myBtnCmd.bConnected)
+            if ((this.tpPort != null || this.myBtnCmd.bConnected) && this.comboBoxEdit23.SelectedIndex >= 0)
             {
                 // The combo index is sent as the value, so the two items' order must match the
-                // device's off/on codes. With nothing selected, -1 casts to 4294967295.
+                // device's off/on codes. With nothing selected, nothing is sent.
                 this.myBtnCmd.myButtonWriteCmd(cmds.CmdSysOverScan, (uint)this.comboBoxEdit23.SelectedIndex, true, true);
             }
         }

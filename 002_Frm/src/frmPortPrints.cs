@@ -59,6 +59,7 @@ namespace Frm
                 if (sPort.IsOpen)
                 {
                     #region DataReceived
+                    sPort.DataReceived -= new SerialDataReceivedEventHandler(revPort_DataReceived);
                     sPort.DataReceived += new SerialDataReceivedEventHandler(revPort_DataReceived);
                     #endregion
 
@@ -87,8 +88,8 @@ namespace Frm
         }
         private delegate void setMemoEditTextdelegate(string str);
         /// <summary>
-        /// Runs on the reader thread. Read timeouts are swallowed so polling continues, and text is
-        /// decoded as GB2312.
+        /// Runs on the reader thread. Read timeouts are swallowed so polling continues, as are a port
+        /// closed elsewhere and a window already gone; text is decoded as GB2312.
         /// </summary>
         private void ReadPort()
         {
@@ -105,6 +106,8 @@ namespace Frm
                         setMemoEditText(str);
                     }
                     catch (TimeoutException) { }
+                    catch (InvalidOperationException) { }
+                    catch (System.IO.IOException) { }
 
                 }
             }

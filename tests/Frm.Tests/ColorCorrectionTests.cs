@@ -25,6 +25,18 @@ namespace Frm.Tests
         }
 
         [Fact]
+        public void ASwatchGoesOverTcpWhenConnected()
+        {
+            using (var device = new WallDevice(programConnects: true))
+            {
+                var main = Ui.Main();
+                ((Button)Ui.Find<Panel>(Ui.Open(main, "Colour correction"), "panel1").Controls[5]).PerformClick();
+                device.WaitFor("tcp: F5 B1 02 02 03 03 76 85 85 7B 00 00 00 00 AB");
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void ALevelWritesItsValueAsHighAndLowByteAndStepsSendTheirCodes()
         {
             using (var device = new WallDevice())

@@ -60,6 +60,25 @@ namespace Frm.Tests
         }
 
         [Fact]
+        public void ATypedValueThatDoesNotFitAByteIsRefusedSoSetAllStillGoesOut()
+        {
+            using (var device = new WallDevice())
+            {
+                var main = Ui.Main();
+                var grid = Ui.Find<DataGridView>(Ui.Open(main, "Edge"), "dgv1");
+                grid.CurrentCell = grid[1, 0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "300";
+                Assert.False(grid.EndEdit());
+                grid.CancelEdit();
+                Assert.Equal(0x80, grid[1, 0].Value);
+                Ui.Find<SimpleButton>(grid.FindForm(), "sBtnSetAll").PerformClick();
+                device.WaitFor("serial: F5 B8");
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void SetAllSendsTheLengthTheWidthsAndTheCellsInsideThem()
         {
             using (var device = new WallDevice())

@@ -54,6 +54,17 @@ namespace Frm.Tests
         }
 
         [Fact]
+        public void AnAddedTimerTakesItsSlotAndDeletingItDisablesIt()
+        {
+            var timer = new ClsTimer();
+            timer.addTimer(30, true, ClsTimer.clyType.everyDay, "2026-01-01 08:00:00", "cmd30", new ClsTimer.stuTimer());
+            Assert.True(timer.timArray[30].enable);
+            Assert.Equal("cmd30", timer.timArray[30].cmdStr);
+            timer.delTimer(ref timer.timArray[30]);
+            Assert.False(timer.timArray[30].enable);
+        }
+
+        [Fact]
         public void EachRepeatTypeMatchesOnItsPartOfTheTime()
         {
             var types = new[] { ClsTimer.clyType.everyYear, ClsTimer.clyType.everyMonth, ClsTimer.clyType.everyDay,

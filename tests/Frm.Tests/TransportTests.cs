@@ -41,6 +41,18 @@ namespace Frm.Tests
         }
 
         [Fact]
+        public void ThePeerClosingEndsTheReceiveLoop()
+        {
+            var peer = new TcpPeer();
+            var net = new ClsNetHelper();
+            Assert.True(net.ConnectTcpSvr("127.0.0.1", peer.Port));
+            peer.Send(new byte[] { 0x01 });
+            peer.Dispose();
+            Assert.True(Ui.Until(() => !Ui.Field<System.Threading.Thread>(net, "ListenThread").IsAlive));
+            net.TcpClose();
+        }
+
+        [Fact]
         public void CommandsGoOverTcpWhenConnectedAndReadsTakeOnlyAValidReply()
         {
             using (var peer = new TcpPeer())
