@@ -876,6 +876,7 @@ namespace mkMatrixProtocol
                                         iLen++;
 
                                         outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, iLen);
+                                        ucCS = 0;
 
                                         if (matrixInputMax < 256)
                                         {
@@ -1507,7 +1508,7 @@ namespace mkMatrixProtocol
                                     case "rl3":
                                     case "odt":
                                     case "createk_m":
-                                    case "change":
+                                    case "change2":
                                         strTmp1 = ".";
                                         break;
                                     default:
@@ -1566,8 +1567,8 @@ namespace mkMatrixProtocol
                         }
                         iIndex++;
                     }
-                    // Needs at least one selected output. With none, the length passed to
-                    // Substring is -1 and it throws ArgumentOutOfRangeException.
+                    // Needs at least one selected output. With none, no command is returned.
+                    if (strOutList.Length == 0) break;
                     strOutList = strOutList.Substring(0, strOutList.Length - 1);
                     // Example: input 3 to outputs 1, 2 and 5, A+V give "3X1&2&5.", stored at index
                     // mxOutSum.
@@ -1625,7 +1626,8 @@ namespace mkMatrixProtocol
                         }
                         iIndex++;
                     }
-                    // Needs at least one selected output, or Substring throws as above.
+                    // Needs at least one selected output; with none, no command is returned.
+                    if (strOutput2.Length == 0) break;
                     strOutput2 = strOutput2.Substring(0, strOutput2.Length - 1);
                     strOutput2 = matrixInput[0].ToString() + matrixSwType + strOutput2 + ".";
 
@@ -1732,8 +1734,8 @@ namespace mkMatrixProtocol
                                 Buf[7] = (byte)((matrixOutput[iIndex] - 1) / 4 + 1);
                                 Buf[8] = (byte)((matrixOutput[iIndex] - 1) % 4 + 1);
                                 Buf[9] = 0x7D;
+                                outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 10);
                             }
-                            outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 10);
                         }
                         iIndex++;
                     }
@@ -1825,8 +1827,8 @@ namespace mkMatrixProtocol
                                 Buf[3] = (byte)matrixOutput[iIndex];
                                 Buf[4] = (byte)(matrixInput[iIndex] / 100);
                                 Buf[5] = (byte)(matrixInput[iIndex] % 100);
+                                outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 7);
                             }
-                            outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 7);
                         }
                         iIndex++;
                     }
@@ -1878,8 +1880,8 @@ namespace mkMatrixProtocol
                                 {
                                     Buf[7] += Buf[k];
                                 }
+                                outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 8);
                             }
-                            outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 8);
                         }
                         iIndex++;
                     }
@@ -1945,8 +1947,8 @@ namespace mkMatrixProtocol
                                 {
                                     Buf[7] += Buf[k];
                                 }
+                                outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 8);
                             }
-                            outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 8);
                         }
                         iIndex++;
                     }
@@ -2129,7 +2131,7 @@ namespace mkMatrixProtocol
                         {
                             byte in1 = (byte)matrixInput[iIndex];
                             byte out1 = (byte)matrixOutput[iIndex];
-                            Buf[3] = matrix2[in1 - 1, out1 - 1];
+                            if (matrixOutput[iIndex] > 0) Buf[3] = matrix2[in1 - 1, out1 - 1];
                             if (matrixOutput[iIndex] > 0)
                                 outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 5);
 
@@ -2171,7 +2173,7 @@ namespace mkMatrixProtocol
                         {
                             byte in1 = (byte)matrixInput[iIndex];
                             byte out1 = (byte)matrixOutput[iIndex];
-                            Buf[3] = matrix3[in1 - 1, out1 - 1];
+                            if (matrixOutput[iIndex] > 0) Buf[3] = matrix3[in1 - 1, out1 - 1];
                             if (matrixOutput[iIndex] > 0)
                                 outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 5);
 
@@ -2497,10 +2499,10 @@ namespace mkMatrixProtocol
                         }
                         else if (mxInSum == mxOutSum)
                         {
-                            Buf[5] = (byte)(128 + (matrixInput[iIndex] - 1) / 8);
+                            Buf[5] = (byte)(128 + (matrixOutput[iIndex] - 1) / 8);
                             Buf[6] = Buf[7] = Buf[8] = Buf[9] = Buf[10] = Buf[11] = Buf[12] = Buf[13] = 0x00;
-                            int iPos = 6 + (matrixInput[0] - 1) % 8;
-                            Buf[iPos] = (byte)matrixOutput[iIndex];
+                            int iPos = 6 + (matrixOutput[iIndex] - 1) % 8;
+                            Buf[iPos] = (byte)matrixInput[iIndex];
                             if (matrixOutput[iIndex] > 0)
                                 outputStrCmd[iIndex] = ByteArrayToHexString(Buf, 0, 14);
                         }
@@ -2911,8 +2913,8 @@ namespace mkMatrixProtocol
                 case "ckdz":
                 case "zc001":
                     isHex = true;
-                    // Replaces Buf with a six-byte array.
-                    Buf = new byte[] { 0xFF, (byte)matrixAddr, 0x05, (byte)saveMode, 0, 0xAA };
+                    // Written into the start of Buf, which keeps its length for later frames.
+                    new byte[] { 0xFF, (byte)matrixAddr, 0x05, (byte)saveMode, 0, 0xAA }.CopyTo(Buf, 0);
                     savePlanStr = ByteArrayToHexString(Buf, 0, 6);
                     break;
                 case "xu":
@@ -3209,7 +3211,7 @@ namespace mkMatrixProtocol
                 case "ckdz":
                 case "zc001":
                     isHex = true;
-                    Buf = new byte[] { 0xFF, (byte)matrixAddr, 0x06, (byte)recallMode, 0, 0xAA };
+                    new byte[] { 0xFF, (byte)matrixAddr, 0x06, (byte)recallMode, 0, 0xAA }.CopyTo(Buf, 0);
                     recallPlanStr = ByteArrayToHexString(Buf, 0, 6);
                     break;
                 case "xu":

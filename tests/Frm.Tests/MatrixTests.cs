@@ -41,6 +41,52 @@ namespace Frm.Tests
         }
 
         [Fact]
+        public void EqualCountsRouteAsASingleInputDoes()
+        {
+            Assert.Equal(Matrix(1, 1).matrixControl("ckdz8d", "", "A+V", 1, new[] { 3 }, new[] { 10 })[0],
+                Matrix(2, 2).matrixControl("ckdz8d", "", "A+V", 1, new[] { 3, 4 }, new[] { 10, 2 })[0]);
+            foreach (string name in new[] { "hdmxs", "hdmxsfan" })
+            {
+                string[] sent = Matrix(2, 2).matrixControl(name, "", "", 1, new[] { 1, 2 }, new[] { 0, 3 });
+                Assert.Null(sent[0]);
+                Assert.Equal(Matrix(1, 1).matrixControl(name, "", "", 1, new[] { 2 }, new[] { 3 })[0], sent[1]);
+            }
+        }
+
+        [Fact]
+        public void EachGtc001FrameCarriesItsOwnChecksum()
+        {
+            var matrix = Matrix(1, 150);
+            matrix.matrixInputMax = 16;
+            string[] sent = matrix.matrixControl("gtc001", "VGA", "A+V", 1, new[] { 2 }, Enumerable.Range(1, 150).ToArray());
+            foreach (string frame in new[] { sent[146], sent[150] })
+            {
+                byte[] bytes = frame.Trim().Split(' ').Select(b => System.Convert.ToByte(b, 16)).ToArray();
+                Assert.Equal((byte)bytes.Skip(2).Take(bytes.Length - 3).Sum(b => b), bytes.Last());
+            }
+        }
+
+        [Fact]
+        public void TheCreatekFamilyEndsAsItsPlansDoAndSendsNothingWithoutOutputs()
+        {
+            Assert.Equal("3B4.", Matrix(1, 1).matrixControl("change2", "", "A+V", 1, new[] { 3 }, new[] { 4 })[0]);
+            Assert.EndsWith(".", Matrix(1, 1).matrixSavePlan("change2", 1, 3));
+            Assert.All(Matrix(1, 1).matrixControl("createk_x", "", "A+V", 1, new[] { 3 }, new[] { 0 }), Assert.Null);
+            Assert.All(Matrix(2, 2).matrixControl("createk_one", "", "A+V", 1, new[] { 3, 4 }, new[] { 1, 2 }), Assert.Null);
+        }
+
+        [Fact]
+        public void ACkdzPlanLeavesTheBufferWholeForTheNextSwitch()
+        {
+            var matrix = Matrix(1, 1);
+            string expected = matrix.matrixControl("a5_2", "", "A+V", 1, new[] { 1 }, new[] { 2 })[0];
+            Assert.Equal("FF 01 05 03 00 AA ", matrix.matrixSavePlan("ckdz", 1, 3));
+            Assert.Equal(expected, matrix.matrixControl("a5_2", "", "A+V", 1, new[] { 1 }, new[] { 2 })[0]);
+            Assert.Equal("FF 01 06 03 00 AA ", matrix.matrixRecallPlan("ckdz", 1, 3));
+            Assert.Equal(expected, matrix.matrixControl("a5_2", "", "A+V", 1, new[] { 1 }, new[] { 2 })[0]);
+        }
+
+        [Fact]
         public void AnUnknownNameGivesAnAllNullArray()
         {
             string[] sent = Matrix(1, 1).matrixControl("nosuchswitcher", "", "A+V", 1, new[] { 1 }, new[] { 2 });
