@@ -937,15 +937,7 @@ namespace Frm
                     for (int i = 0; i < cmdLeng; i++) s += Buf[i];
                     break;
                 case 10:
-                    Buf[2] = (int.Parse(cellsID[0]) / 10).ToString("X2");
-                    Buf[3] = (int.Parse(cellsID[0]) % 10).ToString("X2");
-                    Buf[4] = (int.Parse(cellsID[1]) / 10).ToString("X2");
-                    Buf[5] = (int.Parse(cellsID[1]) % 10).ToString("X2");
-                    Buf[6] = ucCmd.ToString("X2");
-                    Buf[7] = cmds.Func_Incvalue.ToString("X2");
-                    Buf[8] = cmds.Func_Incvalue.ToString("X2");
-                    Buf[9] = cmds.CODEEnd.ToString("X2");
-                    for (int i = 0; i < cmdLeng; i++) s += Buf[i];
+                    s = GetReadCmd(ucCmd);
                     break;
                 default:
                     for (int i = 0; i < cmdLeng; i++) s += Buf[i];
