@@ -69,10 +69,7 @@ namespace Frm
             readBtnVisiable(simpleButton256, simpleButton255, bReadAble);
         }
 
-        /// <summary>
-        /// This handler is wired to simpleButtonC, the Cancel button, not to simpleButton1.
-        /// </summary>
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void simpleButtonC_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -185,10 +182,7 @@ namespace Frm
             }
         }
 
-        /// <summary>
-        /// This is the handler for simpleButton1; simpleButton1_Click belongs to the Cancel button.
-        /// </summary>
-        private void simpleButton1_Click_1(object sender, EventArgs e)
+        private void simpleButton1_Click(object sender, EventArgs e)
         {
             this.myBtnCmd.serialPt = this.tpPort;
             if (this.tpPort != null || this.myBtnCmd.bConnected)
@@ -384,7 +378,7 @@ namespace Frm
             this.simpleButtonC.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             resources.ApplyResources(this.simpleButtonC, "simpleButtonC");
             this.simpleButtonC.Name = "simpleButtonC";
-            this.simpleButtonC.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.simpleButtonC.Click += new System.EventHandler(this.simpleButtonC_Click);
             // 
             // groupBox1
             // 
@@ -398,7 +392,7 @@ namespace Frm
             // 
             resources.ApplyResources(this.simpleButton1, "simpleButton1");
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click_1);
+            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
             // 
             // simpleButton2
             // 
