@@ -25,11 +25,11 @@ namespace Frm.Tests
                 var memo = Ui.Find<MemoEdit>(dialog, "memoEdit1");
                 Ui.Field<SerialPort>(main, "mySerialPort").Open();
 
-                Click(dialog, "oNOFFToolStripMenuItem1");
+                Click(dialog, "oNOFFToolStripMenuItem");
                 device.Type("wall says hello");
                 Assert.True(Ui.Until(() => memo.Text.Contains("wall says hello")), memo.Text);
 
-                Click(dialog, "oNOFFToolStripMenuItem1");
+                Click(dialog, "oNOFFToolStripMenuItem");
                 Assert.True(Ui.Until(() => memo.Text.Contains("Stop:")));
                 device.Type("after stop");
                 Assert.False(Ui.Until(() => memo.Text.Contains("after stop"), 20));
@@ -46,7 +46,7 @@ namespace Frm.Tests
             var main = new frmMain();
             main.Show();
             Form dialog = Ui.Open(main, "Serial output");
-            Click(dialog, "oNOFFToolStripMenuItem");
+            Click(dialog, "exitToolStripMenuItem");
             Assert.True(dialog.IsDisposed);
             main.Close();
         }
