@@ -85,15 +85,15 @@ namespace Frm
         /// 输出指令(统一格式)
         /// </summary>
         /// <param name="cmd"></param>
-        /// <param name="vlue"></param>
+        /// <param name="value"></param>
         /// <param name="bWrite"></param>
         /// <param name="bSendOut"></param>
         /// <returns></returns>
-        public string myButtonWriteCmd(uint cmd, uint vlue, bool bWrite = true, bool bSendOut = true)
+        public string myButtonWriteCmd(uint cmd, uint value, bool bWrite = true, bool bSendOut = true)
         {
             // The frame is built once without sending, so the TCP path has a string to send and
             // the caller always gets the frame back.
-            string txtCmd = ButtonWrite(cmd, vlue, bWrite, false);   //先得到cmd  
+            string txtCmd = ButtonWrite(cmd, value, bWrite, false);   //先得到cmd  
             if (bConnected)
             {
                 NetMainSendCmd(txtCmd);
@@ -102,7 +102,7 @@ namespace Frm
             {
                 // With no network connection the frame is built again with bSendOut, which writes
                 // it to the serial port. If bSendOut is false, nothing is sent on either path.
-                txtCmd = ButtonWrite(cmd, vlue, bWrite, bSendOut);
+                txtCmd = ButtonWrite(cmd, value, bWrite, bSendOut);
             }
 
             System.Threading.Thread.Sleep(writeDelay);
@@ -112,22 +112,22 @@ namespace Frm
         /// 输出指令(统一格式)
         /// </summary>
         /// <param name="cmd"></param>
-        /// <param name="Hvlue"></param>
-        /// <param name="Lvlue"></param>
+        /// <param name="HValue"></param>
+        /// <param name="LValue"></param>
         /// <param name="bWrite"></param>
         /// <param name="bSendOut"></param>
         /// <param name="b0Addr"></param>
         /// <returns></returns>
-        public string myButtonWriteCmd(uint cmd, uint Hvlue, uint Lvlue, bool bWrite = true, bool bSendOut = true, bool b0Addr = false)
+        public string myButtonWriteCmd(uint cmd, uint HValue, uint LValue, bool bWrite = true, bool bSendOut = true, bool b0Addr = false)
         {
-            string txtCmd = ButtonWriteBC366(cmd, Hvlue, Lvlue, bWrite, false, b0Addr);   //先得到cmd  
+            string txtCmd = ButtonWriteBC366(cmd, HValue, LValue, bWrite, false, b0Addr);   //先得到cmd  
             if (bConnected)
             {
                 NetMainSendCmd(txtCmd);
             }
             else
             {
-                txtCmd = ButtonWriteBC366(cmd, Hvlue, Lvlue, bWrite, bSendOut, b0Addr);
+                txtCmd = ButtonWriteBC366(cmd, HValue, LValue, bWrite, bSendOut, b0Addr);
             }
             System.Threading.Thread.Sleep(writeDelay);
             return txtCmd;
@@ -245,14 +245,14 @@ namespace Frm
         /// Send Cmd To Elec Relay With Choose IDX
         /// </summary>
         /// <param name="portIdx">Choose IDX</param>
-        /// <param name="bConnected">open or close</param>
+        /// <param name="bOpened">open or close</param>
         /// <returns>Cmd String</returns>
-        public string ElecRelay_PC08_Ctrl(int portIdx, bool bConnected)
+        public string ElecRelay_PC08_Ctrl(int portIdx, bool bOpened)
         {
             Buf[0] = 0xbb.ToString("X2");
             Buf[1] = 0x03.ToString("X2");
             Buf[2] = 0x00.ToString("X2");
-            if (bConnected)
+            if (bOpened)
             {
                 Buf[3] = 1.ToString("X2");
             }
@@ -274,7 +274,7 @@ namespace Frm
         /// </summary>
         /// <param name="bOpened">open or close</param>
         /// <returns>Cmd String</returns>
-        public string EcleRelay_PC08_TimeSequence_Ctrl( bool bOpened)
+        public string ElecRelay_PC08_TimeSequence_Ctrl( bool bOpened)
         {
             // This returns one of two fixed frames and sends nothing. Unlike the other builders,
             // the frames contain spaces between bytes.

@@ -70,8 +70,8 @@ namespace Frm.Tests
         {
             Assert.Equal("BB0300010355", Cmd().ElecRelay_PC08_Ctrl(3, true));
             Assert.Equal("BB0300020355", Cmd().ElecRelay_PC08_Ctrl(3, false));
-            Assert.Equal("BB 05 00 04 01 08 02 55", Cmd().EcleRelay_PC08_TimeSequence_Ctrl(true));
-            Assert.Equal("BB 05 00 05 08 01 02 55", Cmd().EcleRelay_PC08_TimeSequence_Ctrl(false));
+            Assert.Equal("BB 05 00 04 01 08 02 55", Cmd().ElecRelay_PC08_TimeSequence_Ctrl(true));
+            Assert.Equal("BB 05 00 05 08 01 02 55", Cmd().ElecRelay_PC08_TimeSequence_Ctrl(false));
         }
 
         [Fact]
