@@ -71,9 +71,9 @@ namespace Frm
                 // A reply counts only if it has at least 4 bytes, echoes the command in byte 1 and
                 // ends with ReturnEnd in byte 3. The value is byte 2 (0..255); otherwise -1 is
                 // returned.
-                if (returnValue.Length >= 4 && returnValue[1] == (uint)ucCmd && returnValue[3] == cmds.ReturnEnd)
+                if (returnValue.Length >= 4 && returnValue[1] == ucCmd && returnValue[3] == cmds.ReturnEnd)
                 {
-                    v = (int)returnValue[2];
+                    v = returnValue[2];
                 }
             }
             return v;
@@ -490,7 +490,6 @@ namespace Frm
             {
                 sum += bytes[i];
             }
-            sum = (byte)(sum & 0xff);
             s += sum.ToString("X2");
             if (bSendOut)
             {
@@ -560,7 +559,6 @@ namespace Frm
             {
                 sum += bytes[i];
             }
-            sum = (byte)(sum & 0xff);
             s += sum.ToString("X2");
             if (bSendOut)
             {
@@ -648,7 +646,6 @@ namespace Frm
             {
                 sum += bytes[i];
             }
-            sum = (byte)(sum & 0xff);
             s += sum.ToString("X2");
 
             if (bSendOut)
@@ -830,8 +827,7 @@ namespace Frm
             // RecSuccess is reset even though this only builds the frame, so it stays false until
             // a read parses a reply.
             RecSuccess = false;
-            string[] cellsID = new string[3];
-            cellsID = myCells.CheckedCells();
+            string[] cellsID = myCells.CheckedCells();
 
             Buf[2] = cellsID[0];//01减1====00
             Buf[3] = cellsID[1];//01减1====00
@@ -895,12 +891,9 @@ namespace Frm
         public bool ButtonRead(uint ucCmd, GroupCtrl tpObj)
         {
             myCells.dgv = dgv;
-            byte[] revBuf = new byte[256];
-
             int cmdBackValue;
             RecSuccess = false;
-            string[] cellsID = new string[3];
-            cellsID = myCells.CheckedCells();
+            string[] cellsID = myCells.CheckedCells();
 
             Buf[2] = cellsID[0];//01减1====00
             Buf[3] = cellsID[1];//01减1====00
@@ -961,7 +954,7 @@ namespace Frm
             // With default settings a serial read costs readDelay 200 + 10 + CmdRevDelayTime 200 =
             // 410 ms. myButtonReadCmd adds writeDelay for 610 ms.
             System.Threading.Thread.Sleep(readDelay);
-            revBuf = myBtnPort.revHex;       //有点延迟，需要预留一定时间给系统接收
+            byte[] revBuf = myBtnPort.revHex;       //有点延迟，需要预留一定时间给系统接收
 
             switch (cmdLeng)
             {
@@ -998,11 +991,8 @@ namespace Frm
         public bool ButtonRead(uint ucCmd, ComboBoxEdit cbx)
         {
             myCells.dgv = dgv;
-            byte[] revBuf = new byte[256];
-
             RecSuccess = false;
-            string[] cellsID = new string[3];
-            cellsID = myCells.CheckedCells();
+            string[] cellsID = myCells.CheckedCells();
 
             Buf[2] = cellsID[0];//01减1====00
             Buf[3] = cellsID[1];//01减1====00
@@ -1035,11 +1025,11 @@ namespace Frm
             // This reply wait is fixed at 100 ms, not readDelay, so the combo box path costs 100 +
             // 10 + 200 + writeDelay 200 = 510 ms.
             System.Threading.Thread.Sleep(100);
-            revBuf = myBtnPort.revHex;       //有点延迟，需要预留一定时间给系统接收
+            byte[] revBuf = myBtnPort.revHex;       //有点延迟，需要预留一定时间给系统接收
             if (myBtnPort.Len >= 4 && revBuf[1] == ucCmd && revBuf[3] == cmds.ReturnEnd)
             {
                 RecSuccess = true;
-                cbx.SelectedIndex = (int)revBuf[2];
+                cbx.SelectedIndex = revBuf[2];
             }
             System.Threading.Thread.Sleep(10);
             System.Threading.Thread.Sleep(CmdRevDelayTime);//延时时间
@@ -1076,7 +1066,6 @@ namespace Frm
             {
                 sum += bytes[i];
             }
-            sum = (byte)(sum & 0xff);
             s += sum.ToString("X2");
 
             if (bSendOut)
@@ -1117,7 +1106,7 @@ namespace Frm
 
             // A valid reply has at least 7 bytes, starts with 0xE5 and echoes the command in byte
             // 3. The value is big-endian in bytes 4 and 5, so 0x01 0x2C gives 300.
-            if (myBtnPort.Len >= 7 && revBuf[3] == (uint)ucCmd && revBuf[0] == 0xE5)
+            if (myBtnPort.Len >= 7 && revBuf[3] == ucCmd && revBuf[0] == 0xE5)
             {
                 RecSuccess = true;
                 v = ((revBuf[4] << 8) + revBuf[5]);//返回该指令的值

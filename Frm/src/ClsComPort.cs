@@ -245,7 +245,7 @@ namespace Frm
             {
                 for (int i = 0; i < s.Length; i += 2)
                 {
-                    buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 0x10);
+                    buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 0x10);
                 }
             }
             return buffer;

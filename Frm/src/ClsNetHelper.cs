@@ -39,7 +39,7 @@ namespace Frm
 
         public void TcpSend(byte[] buf)
         {
-            tcpClient.Client.Send((buf));
+            tcpClient.Client.Send(buf);
         }
 
         public byte[] HexStringToByteArray(string s)
@@ -83,8 +83,7 @@ namespace Frm
                 try
                 {
                     byte[] bytes = new byte[1024];
-                    int recvInt = 0;
-                    recvInt = tcpClient.Client.Receive(bytes);
+                    int recvInt = tcpClient.Client.Receive(bytes);
                     // 0 means the peer closed the connection: the loop ends, as on a socket error.
                     if (recvInt == 0) { bThreadOn = false; }
                     recvMsg = System.Text.Encoding.Default.GetString(bytes, 0, recvInt);

@@ -44,8 +44,8 @@ namespace Frm
             cmdBuf[i++] = (byte)addrCoordinate[1];
             cmdBuf[i++] = (byte)addrCoordinate[2];
             cmdBuf[i++] = (byte)addrCoordinate[3];
-            cmdBuf[i++] = (byte)GetMode(mt, mtv);
-            cmdBuf[i++] = (byte)fun;
+            cmdBuf[i++] = GetMode(mt, mtv);
+            cmdBuf[i++] = fun;
             cmdBuf[i++] = (byte)setCmdPrams.Pram1;
             cmdBuf[i++] = (byte)setCmdPrams.Pram2;
             cmdBuf[i++] = (byte)setCmdPrams.Pram3;

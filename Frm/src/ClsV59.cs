@@ -48,8 +48,7 @@ namespace Frm
         public byte[] GetCmdBuf(byte SystemCmd, byte FunctionCmd, byte Value1, byte Value2, byte Value3,
                                             byte  Date11=0, byte Date12=0, byte Date13=0, byte Date14=0)
         {
-            byte[] buff;
-            buff = new byte[] {(byte)cmds.CODEHead,SystemCmd,AddrHS, AddrVS ,AddrHE ,AddrVE , FunctionCmd, Value1 , Value2 , Value3, Date11, Date12, Date13, Date14,0x00 };
+            byte[] buff = new byte[] {(byte)cmds.CODEHead,SystemCmd,AddrHS, AddrVS ,AddrHE ,AddrVE , FunctionCmd, Value1 , Value2 , Value3, Date11, Date12, Date13, Date14,0x00 };
             byte checkNumber = 0x00;
             for (int i = 0; i < buff.Length - 1; i++)
             {checkNumber += buff[i]; }

@@ -44,14 +44,13 @@ namespace Frm
         private Button[] InitBtnClor(int Rs = 7, int Cs = 32, bool bN = true)//Rs--7行    Cs---32列
         {
             int Count = Rs * Cs;
-            int i = 1;
             int R, G, B, RR, GG, BB;
             Button[] tmpButtons = new Button[Count];
             Color tmpColor = new Color();
             Color tmpDColor = new Color();
             // bN only sets the direction of the tag values. The displayed colours are the same
             // either way.
-            i = bN ? 1 : -1;
+            int i = bN ? 1 : -1;
             for (int r = 0; r < Rs; r++)
             {
                 // Values restart each row, so every row walks from the same starting point.
@@ -118,8 +117,7 @@ namespace Frm
                         tmpDColor = System.Drawing.Color.FromArgb(RR -= i, GG -= i, BB -= i);   //正据<--->负据
                     }
 
-                    tmpButtons[tmp].Tag = new Color();              //保存注释颜色
-                    tmpButtons[tmp].Tag = tmpDColor;
+                    tmpButtons[tmp].Tag = tmpDColor;              //保存注释颜色
 
                     tmpButtons[tmp].BackColor = tmpColor;           //实际显示颜色
                 }
@@ -216,7 +214,7 @@ namespace Frm
             // The W, + and - buttons sit two levels below their GroupCtrl, which supplies the
             // command code and slider value.
             Control ctrlParent = (sender as SimpleButton).Parent.Parent;//D5 30 00 01
-            uint gCtrlCmd = (uint)(ctrlParent as GroupCtrl).MyCtrl_CMD;
+            uint gCtrlCmd = (ctrlParent as GroupCtrl).MyCtrl_CMD;
             uint gScrollBarValue = (uint)(ctrlParent as GroupCtrl).MyCtrl_ScrollBarValue;
 
             try
@@ -251,7 +249,7 @@ namespace Frm
             myBtnCmd.serialPt = tpPort;
 
             Control ctrlParent = (sender as SimpleButton).Parent.Parent;//D5 03 00 01
-            uint gCtrlCmd = (uint)(ctrlParent as GroupCtrl).MyCtrl_CMD;
+            uint gCtrlCmd = (ctrlParent as GroupCtrl).MyCtrl_CMD;
 
             try
             {
@@ -279,7 +277,7 @@ namespace Frm
             myBtnCmd.serialPt = tpPort;
 
             Control ctrlParent = (sender as SimpleButton).Parent.Parent;//D5 04 00 01
-            uint gCtrlCmd = (uint)(ctrlParent as GroupCtrl).MyCtrl_CMD;
+            uint gCtrlCmd = (ctrlParent as GroupCtrl).MyCtrl_CMD;
 
             try
             {

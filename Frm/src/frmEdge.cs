@@ -50,12 +50,8 @@ namespace Frm
             InitFrmValue();
         }
 
-        private void DrawCells(DataGridView dgv, int r, int c)
+        private void DrawCells(DataGridView dgv, int iRow, int iCol)
         {
-            int iRow = r;
-
-            int iCol = c;
-
             dgv.RowCount = iRow;
             dgv.ColumnCount = iCol;
 
@@ -195,8 +191,7 @@ namespace Frm
 
         private string GetWidthCmd(byte fun, byte value)
         {
-            string cmd = GetCmd(fun, value, 0);
-            return cmd;
+            return GetCmd(fun, value, 0);
         }
 
         private byte[] GetWidthCmdBuf(byte fun, byte value)
@@ -223,7 +218,7 @@ namespace Frm
         /// </summary>
         private string GetCmd(byte fun, byte value, byte pos = 0)
         {
-            string strHead = ((byte)0x24).ToString("X2");
+            string strHead = 0x24.ToString("X2");
             string strFun = fun.ToString("X2");
             string strPos = pos.ToString("X2");
             string strValue = value.ToString("X2");
@@ -232,11 +227,7 @@ namespace Frm
 
         private byte[] GetCmdBuf(byte fun, byte value, byte pos = 0)
         {
-            byte strHead = 0x24;
-            byte strFun = fun;
-            byte strPos = pos;
-            byte strValue = value;
-            byte[] buf = { strHead, strFun, strPos, strValue };
+            byte[] buf = { 0x24, fun, pos, value };
 
             return buf;
         }
@@ -343,9 +334,7 @@ namespace Frm
                 }
             }
 
-            string Cmd = ClsComPort.ByteArrayToHexString(cmdbuf);
-
-            SendCmd(Cmd);
+            SendCmd(ClsComPort.ByteArrayToHexString(cmdbuf));
         }
 
         private void sBtnLoadIn_Click(object sender, EventArgs e)
