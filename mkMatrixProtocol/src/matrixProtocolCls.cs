@@ -439,7 +439,7 @@ namespace mkMatrixProtocol
                                     // "X2" already gives at least two uppercase hex digits, so
                                     // PadLeft has no effect. Example: output 10 and input 3 give
                                     // "0A03C"; values above 255 give three digits.
-                                    outputStrCmd[iIndex] = matrixOutput[iIndex].ToString("X2").ToString().PadLeft(2, '0') + matrixInput[0].ToString("X2").ToString().PadLeft(2, '0') + "C".ToString();
+                                    outputStrCmd[iIndex] = matrixOutput[iIndex].ToString("X2").PadLeft(2, '0') + matrixInput[0].ToString("X2").PadLeft(2, '0') + "C";
 
                                 }
                             }
@@ -447,7 +447,7 @@ namespace mkMatrixProtocol
                         else if (mxInSum == mxOutSum)
                         {
                             if (matrixOutput[iIndex] > 0)
-                                outputStrCmd[iIndex] = matrixOutput[iIndex].ToString("X2").ToString().PadLeft(2, '0') + matrixInput[iIndex].ToString("X2").ToString().PadLeft(2, '0') + "C".ToString();
+                                outputStrCmd[iIndex] = matrixOutput[iIndex].ToString("X2").PadLeft(2, '0') + matrixInput[iIndex].ToString("X2").PadLeft(2, '0') + "C";
                         }
                         iIndex++;
                     }
@@ -1177,7 +1177,7 @@ namespace mkMatrixProtocol
                                     iLen++;
                                     Buf[iLen] = (byte)(matrixInput[0] - 1);
                                     iLen++;
-                                    Buf[iLen] = (byte)(ucC3);
+                                    Buf[iLen] = ucC3;
                                     iLen++;
 
 
@@ -1388,17 +1388,15 @@ namespace mkMatrixProtocol
                                 for (i = 0; i < iIndex; i++)
                                     if (matrixOutput[i] == matrixOutput[iIndex]) { bFind = true; break; }
                                 // Example: address 1, input 3, output 4, A+V give "@01,03B04!".
-                                string strTmp1 = "!";
                                 if (!bFind)
-                                    outputStrCmd[iIndex] = "@" + matrixAddr.ToString().PadLeft(2, '0') + "," + matrixInput[0].ToString().PadLeft(2, '0') + matrixSwType + matrixOutput[iIndex].ToString().PadLeft(2, '0') + strTmp1;
+                                    outputStrCmd[iIndex] = "@" + matrixAddr.ToString().PadLeft(2, '0') + "," + matrixInput[0].ToString().PadLeft(2, '0') + matrixSwType + matrixOutput[iIndex].ToString().PadLeft(2, '0') + "!";
 
                             }
                         }
                         else if (mxInSum == mxOutSum)
                         {
-                            string strTmp1 = "!";
                             if (matrixOutput[iIndex] > 0)
-                                outputStrCmd[iIndex] = "@" + matrixAddr.ToString().PadLeft(2, '0') + "," + matrixInput[iIndex].ToString().PadLeft(2, '0') + matrixSwType + matrixOutput[iIndex].ToString().PadLeft(2, '0') + strTmp1;
+                                outputStrCmd[iIndex] = "@" + matrixAddr.ToString().PadLeft(2, '0') + "," + matrixInput[iIndex].ToString().PadLeft(2, '0') + matrixSwType + matrixOutput[iIndex].ToString().PadLeft(2, '0') + "!";
 
                         }
                         iIndex++;
@@ -1428,17 +1426,15 @@ namespace mkMatrixProtocol
                                 bFind = false;
                                 for (i = 0; i < iIndex; i++)
                                     if (matrixOutput[i] == matrixOutput[iIndex]) { bFind = true; break; }
-                                string strTmp1 = ".";
                                 if (!bFind)
-                                    outputStrCmd[iIndex] = matrixInput[0].ToString() + matrixSwType + matrixOutput[iIndex].ToString() + strTmp1;
+                                    outputStrCmd[iIndex] = matrixInput[0].ToString() + matrixSwType + matrixOutput[iIndex].ToString() + ".";
 
                             }
                         }
                         else if (mxInSum == mxOutSum)
                         {
-                            string strTmp1 = ".";
                             if (matrixOutput[iIndex] > 0)
-                                outputStrCmd[iIndex] = matrixInput[iIndex].ToString() + matrixSwType + matrixOutput[iIndex].ToString() + strTmp1;
+                                outputStrCmd[iIndex] = matrixInput[iIndex].ToString() + matrixSwType + matrixOutput[iIndex].ToString() + ".";
 
                         }
                         iIndex++;
@@ -2141,10 +2137,9 @@ namespace mkMatrixProtocol
                     break;
                 case "hdmxsfan":
                     isHex = true;
-                    byte[,] matrix3 = new byte[,] { { 9, 29, 31, 13 }, { 23, 18, 89, 8 }, { 94, 6, 5, 3 }, { 24, 68, 15, 81 } };
                     // This table is the other table with rows and columns swapped, so it yields
                     // the code the other table gives for the swapped input/output pair.
-                    matrix3 = new byte[,] { { 9, 23, 94, 24 }, { 29, 18, 6, 68 }, { 31, 89, 5, 15 }, { 13, 8, 3, 81 } };
+                    byte[,] matrix3 = new byte[,] { { 9, 23, 94, 24 }, { 29, 18, 6, 68 }, { 31, 89, 5, 15 }, { 13, 8, 3, 81 } };
                     Buf[0] = 0x05;
                     Buf[1] = 0x55;
                     Buf[2] = 0x19;
@@ -2678,13 +2673,11 @@ namespace mkMatrixProtocol
 
         public string matrixSavePlan(string matrixName, int matrixAddr, int saveMode, string matrixSwType = "AV")
         {
-            string s;
             try
             {
                 // A name of the form "name:TYPE" sets matrixType. Without a colon, Split returns
                 // one element, [1] throws, and matrixType keeps the value from an earlier call.
-                s = matrixName.Split(':')[1];
-                matrixType = s;
+                matrixType = matrixName.Split(':')[1];
             }
             catch
             {
@@ -2984,11 +2977,9 @@ namespace mkMatrixProtocol
         /// </summary>
         public string matrixRecallPlan(string matrixName, int matrixAddr, int recallMode, string matrixSwType = "AV")
         {
-            string s;
             try
             {
-                s = matrixName.Split(':')[1];
-                matrixType = s;
+                matrixType = matrixName.Split(':')[1];
             }
             catch
             {
