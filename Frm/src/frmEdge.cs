@@ -269,7 +269,7 @@ namespace Frm
             }
 
             cmdbuf[0] = (byte)cmds.CODEHead;
-            cmdbuf[1] = 0xB8;
+            cmdbuf[1] = (byte)cmds.CODELed;
 
             int[] rc = myCells.SelectedAreaRowsColumnsPlusOne();
             cmdbuf[2] = (byte)rc[0];    //uu
