@@ -45,16 +45,16 @@ namespace Frm
         public byte[] HexStringToByteArray(string s)
         {
             s = s.Replace(" ", "");
-            bool bNumble = true;
+            bool bHex = true;
             string pattern = "^[0-9a-fA-F]+$";
             if (!System.Text.RegularExpressions.Regex.IsMatch(s, pattern))
-            { bNumble = false; }
+            { bHex = false; }
             if (s.Length % 2 != 0)
             {
                 s = s.Substring(0, s.Length - 1) + "0" + s.Substring(s.Length - 1, 1);
             }
             byte[] buffer = new byte[s.Length / 2];
-            if (bNumble)
+            if (bHex)
             { 
                 for (int i = 0; i < s.Length; i += 2)
                 {

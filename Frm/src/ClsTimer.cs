@@ -9,21 +9,21 @@ namespace Frm
         {
             public int index;
             public bool enable;
-            public clyType timType;//暂时最多五种类型
+            public cycleType timType;//暂时最多五种类型
             public string timStr;
             public string cmdStr;
             public string cmdFunStr;
             public int planIdx;
             public bool analyEveryTick;//针对此次tick是否需要分析
         }
-        public enum clyType { noRepeat,everyYear,everyMonth,everyDay,everyHour,everyMinute}
+        public enum cycleType { noRepeat,everyYear,everyMonth,everyDay,everyHour,everyMinute}
         public stuTimer[] timArray = new stuTimer[256];
         public string strCmd = string.Empty;
         public bool startTimer = false;//计时器是否启动
         public string[] cmdArry = new string[256];//每次tick结果值
         public int[] PlanID = new int[256];//返回ID，timArray每个位置一个
 
-        public void addTimer(int index, bool enable, clyType timType, string timStr, string cmdStr, stuTimer sTim)//参数此处可动化
+        public void addTimer(int index, bool enable, cycleType timType, string timStr, string cmdStr, stuTimer sTim)//参数此处可动化
         {
             sTim = new stuTimer();
             sTim.index = index;
@@ -38,7 +38,7 @@ namespace Frm
         {
             sTim.enable = bEnable;
         }
-        public string doSmth(string cmdStr)//返回命令字符串
+        public string setStrCmd(string cmdStr)//返回命令字符串
         {
             strCmd = cmdStr;
             return cmdStr;
@@ -57,11 +57,11 @@ namespace Frm
                     #region timType判断
                     switch (timArray[i].timType)
                     {
-                        case clyType.noRepeat:
+                        case cycleType.noRepeat:
                             {
                                 if (timArray[i].timStr == tF)
                                 {
-                                    doSmth(timArray[i].cmdStr);
+                                    setStrCmd(timArray[i].cmdStr);
                                     timArray[i].enable = false;
                                     cmdArry[i] = timArray[i].cmdStr;
                                     timArray[i].analyEveryTick = false;
@@ -69,55 +69,55 @@ namespace Frm
                                 }
                                 break;
                             }
-                        case clyType.everyYear:
+                        case cycleType.everyYear:
                             {
                                 if ((tF.Split('-')[1] + tF.Split('-')[2]) == (timArray[i].timStr.Split('-')[1] + timArray[i].timStr.Split('-')[2]))
                                 {
-                                    doSmth(timArray[i].cmdStr);
+                                    setStrCmd(timArray[i].cmdStr);
                                     cmdArry[i] = timArray[i].cmdStr;
                                     timArray[i].analyEveryTick = false;
                                     PlanID[i] = timArray[i].planIdx;
                                 }
                                 break;
                             }
-                        case clyType.everyMonth:
+                        case cycleType.everyMonth:
                             {
                                 if (tF.Split('-')[2]== timArray[i].timStr.Split('-')[2])
                                 {
-                                    doSmth(timArray[i].cmdStr);
+                                    setStrCmd(timArray[i].cmdStr);
                                     cmdArry[i] = timArray[i].cmdStr;
                                     timArray[i].analyEveryTick = false;
                                     PlanID[i] = timArray[i].planIdx;
                                 }
                                 break;
                             }
-                        case clyType.everyDay:
+                        case cycleType.everyDay:
                             {
                                 if (tF.Split(' ')[1] == timArray[i].timStr.Split(' ')[1])
                                 {
-                                    doSmth(timArray[i].cmdStr);
+                                    setStrCmd(timArray[i].cmdStr);
                                     cmdArry[i] = timArray[i].cmdStr;
                                     timArray[i].analyEveryTick = false;
                                     PlanID[i] = timArray[i].planIdx;
                                 }
                                 break;
                             }
-                        case clyType.everyHour:
+                        case cycleType.everyHour:
                             {
                                 if ((tF.Split(':')[1] + tF.Split(':')[2]) == (timArray[i].timStr.Split(':')[1] + timArray[i].timStr.Split(':')[2]))
                                 {
-                                    doSmth(timArray[i].cmdStr);
+                                    setStrCmd(timArray[i].cmdStr);
                                     cmdArry[i] = timArray[i].cmdStr;
                                     timArray[i].analyEveryTick = false;
                                     PlanID[i] = timArray[i].planIdx;
                                 }
                                 break;
                             }
-                        case clyType.everyMinute:
+                        case cycleType.everyMinute:
                             {
                                 if (tF.Split(':')[2] == timArray[i].timStr.Split(':')[2])
                                 {
-                                    doSmth(timArray[i].cmdStr);
+                                    setStrCmd(timArray[i].cmdStr);
                                     cmdArry[i] = timArray[i].cmdStr;
                                     timArray[i].analyEveryTick = false;
                                     PlanID[i] = timArray[i].planIdx;

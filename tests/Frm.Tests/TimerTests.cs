@@ -20,7 +20,7 @@ namespace Frm.Tests
             }
         }
 
-        static ClsTimer.stuTimer Plan(ClsTimer.clyType type, string time, int id)
+        static ClsTimer.stuTimer Plan(ClsTimer.cycleType type, string time, int id)
         {
             return new ClsTimer.stuTimer { enable = true, analyEveryTick = true, timType = type, timStr = time, cmdStr = "cmd" + id, planIdx = id };
         }
@@ -39,8 +39,8 @@ namespace Frm.Tests
             ClsTimer timer = Tick(now =>
             {
                 var p = new ClsTimer.stuTimer[256];
-                p[200] = Plan(ClsTimer.clyType.noRepeat, now, 7);
-                p[201] = Plan(ClsTimer.clyType.noRepeat, Shift(now, 17), 8);
+                p[200] = Plan(ClsTimer.cycleType.noRepeat, now, 7);
+                p[201] = Plan(ClsTimer.cycleType.noRepeat, Shift(now, 17), 8);
                 return p;
             }, out plans);
             Assert.Equal("cmd7", timer.cmdArry[200]);
@@ -57,7 +57,7 @@ namespace Frm.Tests
         public void AnAddedTimerTakesItsSlotAndDeletingItDisablesIt()
         {
             var timer = new ClsTimer();
-            timer.addTimer(30, true, ClsTimer.clyType.everyDay, "2026-01-01 08:00:00", "cmd30", new ClsTimer.stuTimer());
+            timer.addTimer(30, true, ClsTimer.cycleType.everyDay, "2026-01-01 08:00:00", "cmd30", new ClsTimer.stuTimer());
             Assert.True(timer.timArray[30].enable);
             Assert.Equal("cmd30", timer.timArray[30].cmdStr);
             timer.delTimer(ref timer.timArray[30]);
@@ -67,8 +67,8 @@ namespace Frm.Tests
         [Fact]
         public void EachRepeatTypeMatchesOnItsPartOfTheTime()
         {
-            var types = new[] { ClsTimer.clyType.everyYear, ClsTimer.clyType.everyMonth, ClsTimer.clyType.everyDay,
-                                ClsTimer.clyType.everyHour, ClsTimer.clyType.everyMinute };
+            var types = new[] { ClsTimer.cycleType.everyYear, ClsTimer.cycleType.everyMonth, ClsTimer.cycleType.everyDay,
+                                ClsTimer.cycleType.everyHour, ClsTimer.cycleType.everyMinute };
             int[] otherPart = { 2, 2, 5, 8, 11 };
             ClsTimer.stuTimer[] plans;
             ClsTimer timer = Tick(now =>
