@@ -891,7 +891,6 @@ namespace Frm
         public bool ButtonRead(uint ucCmd, GroupCtrl tpObj)
         {
             myCells.dgv = dgv;
-            int cmdBackValue;
             RecSuccess = false;
             string[] cellsID = myCells.CheckedCells();
 
@@ -962,8 +961,7 @@ namespace Frm
                     if (myBtnPort.Len >= 4 && revBuf[1] == ucCmd && revBuf[3] == cmds.ReturnEnd)
                     {
                         RecSuccess = true;
-                        cmdBackValue = revBuf[2];
-                        tpObj.MyCtrl_ScrollBarValue = cmdBackValue;
+                        tpObj.MyCtrl_ScrollBarValue = revBuf[2];
 
                     }
                     break;
@@ -977,8 +975,7 @@ namespace Frm
                     if (myBtnPort.Len >= 4 && revBuf[1] == ucCmd && revBuf[3] == cmds.ReturnEnd)
                     {
                         RecSuccess = true;
-                        cmdBackValue = revBuf[2];
-                        tpObj.MyCtrl_ScrollBarValue = cmdBackValue;
+                        tpObj.MyCtrl_ScrollBarValue = revBuf[2];
                     }
 
                     break;
